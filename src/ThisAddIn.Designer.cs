@@ -1,0 +1,19 @@
+namespace WelteRa
+{
+    partial class ThisAddIn
+    {
+        #region VSTO 生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要修改
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InternalStartup()
+        {
+            this.Startup += new System.EventHandler(this.ThisAddIn_Startup);
+            this.Shutdown += new System.EventHandler(this.ThisAddIn_Shutdown);
+        }
+        
+        #endregion
+    }
+}

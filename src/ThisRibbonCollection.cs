@@ -1,0 +1,10 @@
+namespace WelteRa
+{
+    partial class ThisRibbonCollection
+    {
+        internal JalvabexRibbon Jalvabex
+        {
+            get { return GetRibbon<JalvabexRibbon>(); }
+        }
+    }
+}
