@@ -100,5 +100,8 @@ namespace WelteRa
 
         private Microsoft.Office.Tools.Ribbon.RibbonTab sina企邮通讯录;
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup groupMenu;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton buttonContact;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton buttonUpdate;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton buttonSetting;
     }
 }
