@@ -6,12 +6,12 @@
 // Start: mono MailServer.exe PORT DATAFILE
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
-using System.Web;
 using Newtonsoft.Json.Linq;
 
 namespace MailServer
@@ -71,10 +71,12 @@ namespace MailServer
             string path = request.Url.AbsolutePath;
             if (path == "/login" && request.HttpMethod == "POST")
             {
+                // System.Web's HttpUtility is left out: in the add-in's process it takes over the configuration system
                 string body = new StreamReader(request.InputStream, Encoding.UTF8).ReadToEnd();
-                var form = HttpUtility.ParseQueryString(body);
+                Dictionary<string, string> form = body.Split('&').Select(p => p.Split('=')).Where(p => p.Length == 2)
+                    .ToDictionary(p => p[0], p => Uri.UnescapeDataString(p[1].Replace('+', ' ')));
                 JObject company = companies.Children<JObject>().FirstOrDefault(c => c["accounts"].Any(a =>
-                    (string)a["email"] == form["email"] && (string)a["passwd"] == form["passwd"]));
+                    form.ContainsKey("email") && (string)a["email"] == form["email"] && (string)a["passwd"] == form["passwd"]));
                 if (company == null)
                 {
                     return Refuse(response, "账号或密码错误");
