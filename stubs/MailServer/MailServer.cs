@@ -6,7 +6,7 @@
 // Start: mono MailServer.exe PORT DATAFILE
 using System;
 using System.Collections.Concurrent;
-using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -73,10 +73,13 @@ namespace MailServer
             {
                 // System.Web's HttpUtility is left out: in the add-in's process it takes over the configuration system
                 string body = new StreamReader(request.InputStream, Encoding.UTF8).ReadToEnd();
-                Dictionary<string, string> form = body.Split('&').Select(p => p.Split('=')).Where(p => p.Length == 2)
-                    .ToDictionary(p => p[0], p => Uri.UnescapeDataString(p[1].Replace('+', ' ')));
+                NameValueCollection form = new NameValueCollection();
+                foreach (string[] pair in body.Split('&').Select(p => p.Split('=')).Where(p => p.Length == 2))
+                {
+                    form[pair[0]] = Uri.UnescapeDataString(pair[1].Replace('+', ' '));
+                }
                 JObject company = companies.Children<JObject>().FirstOrDefault(c => c["accounts"].Any(a =>
-                    form.ContainsKey("email") && (string)a["email"] == form["email"] && (string)a["passwd"] == form["passwd"]));
+                    (string)a["email"] == form["email"] && (string)a["passwd"] == form["passwd"]));
                 if (company == null)
                 {
                     return Refuse(response, "账号或密码错误");
