@@ -5,7 +5,7 @@
 //   GET  /maillist  ?token=...          -> {"code":0,"data":{"users":[{"name","email","count","members"}]}}
 // Start: mono MailServer.exe PORT DATAFILE
 using System;
-using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
@@ -19,7 +19,7 @@ namespace MailServer
     public class MailServer
     {
         private readonly JArray companies;
-        private readonly ConcurrentDictionary<string, JObject> sessions = new ConcurrentDictionary<string, JObject>();
+        private readonly Dictionary<string, JObject> sessions = new Dictionary<string, JObject>();
         private readonly HttpListener listener = new HttpListener();
 
         public MailServer(string dataFile)
@@ -34,28 +34,11 @@ namespace MailServer
             new Thread(Serve) { IsBackground = true }.Start();
         }
 
-        public void Stop()
-        {
-            listener.Close();
-        }
-
         private void Serve()
         {
-            while (listener.IsListening)
+            while (true)
             {
-                HttpListenerContext context;
-                try
-                {
-                    context = listener.GetContext();
-                }
-                catch (HttpListenerException)
-                {
-                    return;
-                }
-                catch (ObjectDisposedException)
-                {
-                    return;
-                }
+                HttpListenerContext context = listener.GetContext();
                 using (HttpListenerResponse response = context.Response)
                 {
                     JObject reply = Answer(context.Request, response);
