@@ -27,7 +27,7 @@ namespace WelteRa.Example
             Ribbons = AddIn.CreateRibbonObjects();
         }
 
-        public string Recipients()
+        private string Recipients()
         {
             string[] types = { "", "收件人", "抄送", "密送" };
             return string.Join(Environment.NewLine, Mail.Recipients.Cast<Outlook.Recipient>()

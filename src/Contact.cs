@@ -14,7 +14,7 @@ namespace WelteRa
 
         private String serverUrl
         {
-            get { return System.Configuration.ConfigurationManager.AppSettings["server_url"].TrimEnd('/') + "/"; }
+            get { return System.Configuration.ConfigurationManager.AppSettings["server_url"]; }
         }
 
         // 登录验证, 失败返回空串
