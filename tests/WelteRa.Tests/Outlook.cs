@@ -41,11 +41,17 @@ namespace WelteRa.Tests
             ConfigurationManager.RefreshSection("appSettings");
         }
 
+        // The password as FormSetting saves it; null saves none.
+        public static void SavePasswd(string passwd)
+        {
+            SetConfig("passwd", passwd == null ? "" : Convert.ToBase64String(AESEncryption.AESEncrypt(passwd, AESEncryption.keys)));
+        }
+
         // No account saved and no contacts stored, or the sample account saved and its contacts stored.
         public static void Reset(bool withAccount)
         {
             SetConfig("user", withAccount ? Email : "");
-            SetConfig("passwd", withAccount ? Convert.ToBase64String(AESEncryption.AESEncrypt(Passwd, AESEncryption.keys)) : "");
+            SavePasswd(withAccount ? Passwd : null);
             File.Delete(new Contact().GetContactFile());
             File.Delete(Path.Combine(Dir, "maillist.dat"));
             if (withAccount)

@@ -27,7 +27,7 @@ namespace WelteRa.Tests
             Assert.Equal(new[] { "提示: 联系人信息更新成功!" }, Outlook.Dialogs(Outlook.RibbonButton("更新通讯录").PerformClick));
             Assert.Contains("zhaoliu@welte.example", new Contact().GetContact());
 
-            Outlook.SetConfig("passwd", System.Convert.ToBase64String(AESEncryption.AESEncrypt("wrong", AESEncryption.keys)));
+            Outlook.SavePasswd("wrong");
             Assert.Equal(new[] { "提示: 更新联系人信息失败,请检查邮件账号和密码!" }, Outlook.Dialogs(Outlook.RibbonButton("更新通讯录").PerformClick));
         }
 
@@ -42,7 +42,7 @@ namespace WelteRa.Tests
             Assert.Equal(new[] { "企业通讯录" }, Outlook.Dialogs(Outlook.RibbonButton("企业通讯录").PerformClick));
             Assert.Contains("研发部", new Contact().GetContact());
 
-            Outlook.SetConfig("passwd", System.Convert.ToBase64String(AESEncryption.AESEncrypt("wrong", AESEncryption.keys)));
+            Outlook.SavePasswd("wrong");
             System.IO.File.Delete(new Contact().GetContactFile());
             Assert.Equal(new[] { "提示: 更新联系人信息失败,请检查邮件账号和密码!" }, Outlook.Dialogs(Outlook.RibbonButton("企业通讯录").PerformClick));
         }
