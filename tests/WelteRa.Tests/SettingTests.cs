@@ -40,6 +40,9 @@ namespace WelteRa.Tests
             Assert.NotEqual(Passwd, saved["passwd"].Value);
             byte[] passwd = AESEncryption.AESDecrypt(Convert.FromBase64String(saved["passwd"].Value), AESEncryption.keys);
             Assert.Equal(Passwd, Encoding.UTF8.GetString(passwd));
+            // the key is not written in the add-in
+            Encoding bytes = Encoding.GetEncoding(28591);
+            Assert.DoesNotContain(bytes.GetString(Encoding.Unicode.GetBytes(AESEncryption.keys)), bytes.GetString(File.ReadAllBytes(typeof(AESEncryption).Assembly.Location)));
             using (FormSetting form = Show(new FormSetting()))
             {
                 Assert.Equal(Email, Find<TextBox>(form, "textboxEmail").Text);
