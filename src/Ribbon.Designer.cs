@@ -1,13 +1,13 @@
 namespace WelteRa
 {
-    partial class JalvabexRibbon : Microsoft.Office.Tools.Ribbon.RibbonBase
+    partial class Ribbon : Microsoft.Office.Tools.Ribbon.RibbonBase
     {
         /// <summary>
         /// 必需的设计器变量。
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        public JalvabexRibbon()
+        public Ribbon()
             : base(Globals.Factory.GetRibbonFactory())
         {
             InitializeComponent();
@@ -83,9 +83,9 @@ namespace WelteRa
             this.buttonSetting.ShowImage = true;
             this.buttonSetting.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonSetting_Click);
             // 
-            // JalvabexRibbon
+            // Ribbon
             // 
-            this.Name = "JalvabexRibbon";
+            this.Name = "Ribbon";
             this.RibbonType = "Microsoft.Outlook.Mail.Compose";
             this.Tabs.Add(this.sina企邮通讯录);
             this.sina企邮通讯录.ResumeLayout(false);

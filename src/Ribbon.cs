@@ -6,7 +6,7 @@ using Microsoft.Office.Tools;
 
 namespace WelteRa
 {
-    public partial class JalvabexRibbon
+    public partial class Ribbon
     {
         // 显示通讯录
         private void buttonContact_Click(object sender, RibbonControlEventArgs e)

@@ -44,7 +44,7 @@ namespace WelteRa
 
         public override Microsoft.Office.Tools.Ribbon.RibbonBase[] CreateRibbonObjects()
         {
-            return new Microsoft.Office.Tools.Ribbon.RibbonBase[] { new JalvabexRibbon() };
+            return new Microsoft.Office.Tools.Ribbon.RibbonBase[] { new Ribbon() };
         }
 
         internal System.Collections.Generic.IList<Microsoft.Office.Tools.Outlook.IFormRegion> GetFormRegions()

@@ -2,9 +2,9 @@ namespace WelteRa
 {
     partial class ThisRibbonCollection
     {
-        internal JalvabexRibbon Jalvabex
+        internal Ribbon Ribbon
         {
-            get { return GetRibbon<JalvabexRibbon>(); }
+            get { return GetRibbon<Ribbon>(); }
         }
     }
 }
