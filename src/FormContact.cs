@@ -231,7 +231,7 @@ namespace WelteRa
         {
             foreach (string to in listboxTo.Items)
             {
-                if (to.ToString().Trim() == addr)
+                if (to.Trim() == addr)
                 {
                     return true;
                 }
@@ -239,7 +239,7 @@ namespace WelteRa
 
             foreach (string cc in listboxCC.Items)
             {
-                if (cc.ToString().Trim() == addr)
+                if (cc.Trim() == addr)
                 {
                     return true;
                 }
@@ -247,7 +247,7 @@ namespace WelteRa
 
             foreach (string bcc in listboxBCC.Items)
             {
-                if (bcc.ToString().Trim() == addr)
+                if (bcc.Trim() == addr)
                 {
                     return true;
                 }
@@ -298,7 +298,7 @@ namespace WelteRa
 
                 foreach (string to in listboxTo.Items)
                 {
-                    if (checkRcipientDuplicate(recipients, to.Trim()))
+                    if (checkRecipientDuplicate(recipients, to.Trim()))
                     {
                         duplicate += to.Trim() + ",";
                         continue;
@@ -308,7 +308,7 @@ namespace WelteRa
                 }
                 foreach (string cc in listboxCC.Items)
                 {
-                    if (checkRcipientDuplicate(recipients, cc.Trim()))
+                    if (checkRecipientDuplicate(recipients, cc.Trim()))
                     {
                         duplicate += cc.Trim() + ",";
                         continue;
@@ -318,7 +318,7 @@ namespace WelteRa
                 }
                 foreach (string bcc in listboxBCC.Items)
                 {
-                    if (checkRcipientDuplicate(recipients, bcc.Trim()))
+                    if (checkRecipientDuplicate(recipients, bcc.Trim()))
                     {
                         duplicate += bcc.Trim() + ",";
                         continue;
@@ -397,7 +397,7 @@ namespace WelteRa
 
         }
 
-        private bool checkRcipientDuplicate(Recipients recipients, string addr)
+        private bool checkRecipientDuplicate(Recipients recipients, string addr)
         {
             foreach (Recipient recipient in recipients)
             {
@@ -628,9 +628,7 @@ namespace WelteRa
             }
 
             //画文字
-            Brush actBrush;
-            actBrush = Brushes.Black;
-            e.Graphics.DrawString(e.Node.Text, this.treeviewContact.Font, actBrush, e.Bounds.Left, e.Bounds.Top);
+            e.Graphics.DrawString(e.Node.Text, this.treeviewContact.Font, Brushes.Black, e.Bounds.Left, e.Bounds.Top);
         }
 
         private void treeviewContact_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
@@ -641,7 +639,7 @@ namespace WelteRa
             }
             FormMailList form = new FormMailList();
             form.users = (MyMailListUsers)e.Node.Tag;
-            form.Text = string.Format("{0} ({1})", form.users.name, form.users.count); ;
+            form.Text = string.Format("{0} ({1})", form.users.name, form.users.count);
             form.ShowDialog();
             return;
         }
