@@ -367,11 +367,11 @@ namespace WelteRa
                 for (int i = 0; i < 50; i++)
                 {
                     recipient1 = recipients.Add("user_to_" + i + "@mail.example");
-                    recipient1.Type = 1;
+                    recipient1.Type = (int)OlMailRecipientType.olTo;
                     recipient2 = recipients.Add("user_cc_" + i + "@mail.example");
-                    recipient2.Type = 2;
+                    recipient2.Type = (int)OlMailRecipientType.olCC;
                     recipient3 = recipients.Add("user_bcc_" + i + "@mail.example");
-                    recipient3.Type = 3;
+                    recipient3.Type = (int)OlMailRecipientType.olBCC;
                 }
                 rc = recipients.ResolveAll();
             }
